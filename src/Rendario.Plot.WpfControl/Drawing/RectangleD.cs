@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows;
-using Point = System.Drawing.Point;
-using PointD = Rendario.Drawing.PointD;
-using Size = System.Drawing.Size;
-using SizeD = Rendario.Drawing.SizeD;
 
 namespace Rendario.Drawing
 {
