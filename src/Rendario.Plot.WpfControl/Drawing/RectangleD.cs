@@ -98,7 +98,7 @@ namespace Rendario.Drawing
 
 		public static explicit operator RectangleD(RectangleF r)
 		{
-			return new RectangleD((double)r.X, (double)r.Y, (double)r.Width, (double)r.Height);
+			return new RectangleD(r.X, r.Y, r.Width, r.Height);
 		}
 
 		public static implicit operator Rect(RectangleD rect)
@@ -256,7 +256,7 @@ namespace Rendario.Drawing
 
 		public override string ToString()
 		{
-			return string.Format(CultureInfo.CurrentCulture, "{{X={0},Y={1},Width={2},Height={3}}}", new object[] { this.xCoordinate, this.yCoordinate, this.width, this.height });
+			return string.Format(CultureInfo.CurrentCulture, "{{X={0},Y={1},Width={2},Height={3}}}", this.xCoordinate, this.yCoordinate, this.width, this.height);
 		}
 	}
 }
