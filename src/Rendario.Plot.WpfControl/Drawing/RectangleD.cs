@@ -234,7 +234,7 @@ namespace Rendario.Drawing
 
 		public override int GetHashCode()
 		{
-			return (int)((uint)this.X ^ (((uint)this.Y << 13) | ((uint)this.Y >> 0x13)) ^ (((uint)this.Width << 0x1a) | ((uint)this.Width >> 6)) ^ (((uint)this.Height << 7) | ((uint)this.Height >> 0x19)));
+			return (int)((uint)this.X ^ (((uint)this.Y << 13) | ((uint)this.Y >> 19)) ^ (((uint)this.Width << 26) | ((uint)this.Width >> 6)) ^ (((uint)this.Height << 7) | ((uint)this.Height >> 25)));
 		}
 
 		public bool IntersectsWith(RectangleD r)
